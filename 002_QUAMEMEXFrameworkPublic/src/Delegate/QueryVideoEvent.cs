@@ -1,0 +1,11 @@
+using System;
+
+namespace QUAMEMEX.Framework.Public.Delegate
+{
+    /// <summary>
+    /// 查询视频事件委托
+    /// </summary>
+    /// <param name="sender">事件源</param>
+    /// <param name="e">事件参数</param>
+    public delegate void QueryVideoEventHandler(object sender, QueryVideoEventArgs e);
+}

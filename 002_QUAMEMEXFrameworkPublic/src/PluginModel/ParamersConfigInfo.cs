@@ -1,0 +1,10 @@
+using System;
+
+namespace QUAMEMEX.Framework.Public.PluginModel
+{
+    [Serializable]
+    public class ParamersConfigInfo
+    {
+        public ParamersConfigInfo() { }
+    }
+}
