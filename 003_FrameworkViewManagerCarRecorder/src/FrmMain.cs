@@ -96,6 +96,7 @@ namespace Framework.View.Manager.CarRecorder
                 return;
             }
             //正确
+            carcamInfo.CarNumber = CarNumber;
             carcamInfo.SaveInfoDat(curDisk + "\\DCIM\\100MEDIA\\Info.dat");
             UpDateResultText(rm, "CarNumberOK");
         }
@@ -109,6 +110,7 @@ namespace Framework.View.Manager.CarRecorder
                 return;
             }
             //正确
+            carcamInfo.CarType = carType;
             carcamInfo.SaveInfoDat(curDisk + "\\DCIM\\100MEDIA\\Info.dat");
             UpDateResultText(rm, "CarTypeOK");
         }
@@ -122,6 +124,7 @@ namespace Framework.View.Manager.CarRecorder
                 return;
             }
             //正确
+            carcamInfo.CarMaster = CarMaster;
             carcamInfo.SaveInfoDat(curDisk + "\\DCIM\\100MEDIA\\Info.dat");
             UpDateResultText(rm, "CarMasterOK");
         }

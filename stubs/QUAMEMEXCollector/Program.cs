@@ -1,0 +1,16 @@
+// 替身（stand-in）：采集程序 QUAMEMEXCollector.exe，本机没有该程序。
+// 启动时在自身旁边的 QUAMEMEXCollector.log 追加一行启动时间，然后退出。
+using System;
+using System.IO;
+
+namespace QUAMEMEXCollector
+{
+    static class Program
+    {
+        static void Main()
+        {
+            File.AppendAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "QUAMEMEXCollector.log"),
+                "QUAMEMEXCollector started " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + Environment.NewLine);
+        }
+    }
+}
