@@ -122,7 +122,10 @@ namespace QUAMEMEX.Framework.Public.Other
             GraphicsUnit.Pixel);
             try
             {
-                bitmap.Save(thumbnailPath, System.Drawing.Imaging.ImageFormat.Jpeg);
+                using (FileStream stream = new FileStream(thumbnailPath, FileMode.Create))
+                {
+                    bitmap.Save(stream, System.Drawing.Imaging.ImageFormat.Jpeg);
+                }
             }
             catch (System.Exception e)
             {
@@ -190,8 +193,7 @@ namespace QUAMEMEX.Framework.Public.Other
         public XmlHandle()
         {
             xmlDoc = new XmlDataDocument();
-            fileName = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) +
-                 "\\DvInfos.xml";
+            fileName = AppDomain.CurrentDomain.BaseDirectory + "\\DvInfos.xml";
             if (!File.Exists(AppDomain.CurrentDomain.BaseDirectory + "\\DvInfos.xml"))
             {
                 File.Create(AppDomain.CurrentDomain.BaseDirectory + "\\DvInfos.xml").Close();

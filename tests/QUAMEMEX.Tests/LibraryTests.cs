@@ -1,0 +1,202 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using QUAMEMEX.Framework.Public.Base;
+using QUAMEMEX.Framework.Public.Delegate;
+using QUAMEMEX.Framework.Public.Other;
+using Xunit;
+
+namespace QUAMEMEX.Tests
+{
+    public class LibraryTests
+    {
+        private static string NewFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "quamemex-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+
+        private static void WritePhoto(string file, DateTime time)
+        {
+            using (Bitmap bitmap = new Bitmap(240, 180))
+            using (FileStream stream = new FileStream(file, FileMode.Create))
+            {
+                bitmap.Save(stream, ImageFormat.Jpeg);
+            }
+            File.SetLastWriteTime(file, time);
+        }
+
+        private static void WriteData(string file, int length, DateTime time)
+        {
+            File.WriteAllBytes(file, new byte[length]);
+            File.SetLastWriteTime(file, time);
+        }
+
+        private static string Collected(string destination, string file, string folder, string extension)
+        {
+            DateTime time = new FileInfo(file).CreationTime;
+            return Path.Combine(destination, time.ToString("yyyyMMdd"), folder, "D01_7@" + time.ToString("yyyyMMddHHmmss") + extension);
+        }
+
+        [Fact]
+        public void FindFileCollectsMediaAndLogsWithPreviews()
+        {
+            string device = NewFolder();
+            string media = device + "/DCIM/100MEDIA";
+            string log = device + "/DCIM/LOG";
+            Directory.CreateDirectory(media);
+            Directory.CreateDirectory(log);
+            WritePhoto(media + "/P0001.JPG", new DateTime(2026, 3, 1, 8, 0, 0));
+            WriteData(media + "/V0001.MOV", 250000, new DateTime(2026, 3, 1, 9, 0, 0));
+            WriteData(log + "/L0001.LOG", 1000, new DateTime(2026, 3, 2, 10, 0, 0));
+
+            string destination = NewFolder();
+
+            // A program's own domain ends its base folder with a separator; CatchImg finds ffmpeg.exe there.
+            AppDomainSetup setup = new AppDomainSetup();
+            setup.ApplicationBase = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/";
+            AppDomain program = AppDomain.CreateDomain("program", null, setup);
+            program.SetData("media", media);
+            program.SetData("log", log);
+            program.SetData("destination", destination);
+            program.DoCallBack(Collect);
+            List<string> states = new List<string>((string[])program.GetData("states"));
+            AppDomain.Unload(program);
+
+            FileOpreate op = new FileOpreate();
+            op.Destination = destination;
+            Assert.True(File.Exists(Collected(op.Destination, media + "/P0001.JPG", "JPG", ".JPG")));
+            Assert.Equal(250000, new FileInfo(Collected(op.Destination, media + "/V0001.MOV", "MOV", ".MOV")).Length);
+            Assert.Equal(1000, new FileInfo(Collected(op.Destination, log + "/L0001.LOG", "LOG", ".LOG")).Length);
+            Assert.Equal(3, states.FindAll(s => s == "CopyFileStart").Count);
+            Assert.Equal(3, states.FindAll(s => s == "CopyFileEnd").Count);
+            Assert.Contains("100%", states);
+            using (Image preview = Image.FromFile(Collected(op.Destination, media + "/P0001.JPG", "IMG", ".jpg")))
+            {
+                Assert.Equal(new Size(120, 90), preview.Size);
+            }
+            Assert.True(File.Exists(Collected(op.Destination, media + "/V0001.MOV", "IMG", ".jpg")));
+            Assert.False(File.Exists(Collected(op.Destination, log + "/L0001.LOG", "IMG", ".jpg")));
+            Assert.True(File.Exists(media + "/P0001.JPG"));
+            Assert.True(File.Exists(media + "/V0001.MOV"));
+        }
+
+        private static void Collect()
+        {
+            AppDomain domain = AppDomain.CurrentDomain;
+            FileOpreate op = new FileOpreate();
+            op.Destination = (string)domain.GetData("destination");
+            op.Devid = "D01";
+            op.UserNO = "7";
+            List<string> states = new List<string>();
+            op.FileEvent += e => states.Add(e.State);
+            op.GetFormatList(Common.FILEFORMAT);
+            op.FindFile((string)domain.GetData("media"), (string)domain.GetData("log"));
+            domain.SetData("states", states.ToArray());
+        }
+
+        [Fact]
+        public void FindFileRemovesCollectedMediaWithCompleteAutoDelete()
+        {
+            string device = NewFolder();
+            string media = device + "/DCIM/100MEDIA";
+            string log = device + "/DCIM/LOG";
+            Directory.CreateDirectory(media);
+            Directory.CreateDirectory(log);
+            WritePhoto(media + "/P0001.JPG", new DateTime(2026, 3, 1, 8, 0, 0));
+            WriteData(log + "/L0001.LOG", 1000, new DateTime(2026, 3, 2, 10, 0, 0));
+
+            FileOpreate op = new FileOpreate();
+            op.Destination = NewFolder();
+            op.Devid = "D01";
+            op.UserNO = "7";
+            op.CompleteAutoDelete = true;
+            op.GetFormatList(Common.FILEFORMAT);
+            op.FindFile(media, log);
+
+            Assert.False(File.Exists(media + "/P0001.JPG"));
+            Assert.True(File.Exists(log + "/L0001.LOG"));
+        }
+
+        [Fact]
+        public void ReadWriteFileEndsWithItsCollectRecord()
+        {
+            string source = NewFolder() + "/V0002.MOV";
+            WriteData(source, 250000, DateTime.Now);
+            FileOpreate op = new FileOpreate();
+            op.Destination = NewFolder();
+            op.Devid = "D02";
+            string target = op.Destination + "/copy.MOV";
+            CopyFileEventArgs last = null;
+            op.FileEvent += e => last = e;
+
+            op.ReadWriteFile(source, target, "copy.MOV");
+
+            Assert.Equal(250000, new FileInfo(target).Length);
+            Assert.Equal("OK", last.State);
+            Assert.Equal("D02", last.DVCollectRecordInfoList[0].DVID);
+            Assert.Equal("copy.MOV", last.DVCollectRecordInfoList[0].FileName);
+            Assert.Equal(target, last.DVCollectRecordInfoList[0].TargetPath);
+        }
+
+        [Fact]
+        public void FindPCLogFileKeepsLogsApartAndSkipsPreviews()
+        {
+            string root = NewFolder();
+            Directory.CreateDirectory(root + "/20260301/LOG");
+            Directory.CreateDirectory(root + "/20260301/JPG");
+            Directory.CreateDirectory(root + "/20260301/IMG");
+            File.WriteAllText(root + "/20260301/LOG/D01_7@20260301080000.LOG", "log");
+            File.WriteAllText(root + "/20260301/JPG/D01_7@20260301080000.JPG", "jpg");
+            File.WriteAllText(root + "/20260301/IMG/D01_7@20260301080000.jpg", "img");
+            File.WriteAllText(root + "/top.JPG", "top");
+
+            FileOpreate op = new FileOpreate();
+            op.FindPCLogFile(root);
+
+            Assert.Equal(new[] { "D01_7@20260301080000.LOG" }, op.Logfilenamelist.Keys);
+            Assert.Equal(new[] { "D01_7@20260301080000.JPG" }, op.Filenamelist.Keys);
+        }
+
+        [Fact]
+        public void DvInfosSavedByOneXmlHandleAreLoadedByTheNext()
+        {
+            File.Delete(AppDomain.CurrentDomain.BaseDirectory + "/DvInfos.xml");
+            XmlHandle first = new XmlHandle();
+            DvInfoXml dv = new DvInfoXml();
+            dv.Id = "1001";
+            dv.Pwd = "12345678";
+            dv.User = "张三";
+            dv.Unit = "某单位";
+            first.DvList.Add(dv);
+            first.SaveDvInfos();
+
+            XmlHandle second = new XmlHandle();
+
+            Assert.Single(second.DvList);
+            Assert.Equal("1001", second.DvList[0].Id);
+            Assert.Equal("12345678", second.DvList[0].Pwd);
+            Assert.Equal("张三", second.DvList[0].User);
+            Assert.Equal("某单位", second.DvList[0].Unit);
+        }
+
+        [Fact]
+        public void EncryptThenDecryptGivesTheTextBack()
+        {
+            string secret = EncrypDecryp.Encrypt("设备密码12345678");
+
+            Assert.NotEqual("设备密码12345678", secret);
+            Assert.Equal("设备密码12345678", EncrypDecryp.Decrypt(secret));
+        }
+
+        [Fact]
+        public void RegistrationCheckAnswersFalseHere()
+        {
+            Assert.Equal(24, Computer.getMNum().Length);
+            Assert.False(Computer.isRegister());
+        }
+    }
+}
