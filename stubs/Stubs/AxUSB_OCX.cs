@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
@@ -64,6 +65,8 @@ namespace AxUSB_OCXLib
         private bool plugged = false;
         private int pluggedDevid = 0;
         private readonly object watchLock = new object();
+        // 真实控件在窗体线程上报告事件：事件线程沿用启动检测时窗体线程的界面语言
+        private CultureInfo uiCulture = CultureInfo.CurrentUICulture;
         #endregion
 
         #region 事件
@@ -97,6 +100,7 @@ namespace AxUSB_OCXLib
         {
             watchDisk = Environment.GetEnvironmentVariable("USB_OCX_DISK") ?? string.Empty;
             plugged = false;
+            uiCulture = Thread.CurrentThread.CurrentUICulture;
             watchTimer = new System.Threading.Timer(Watch, null, 0, 500);
         }
 
@@ -125,6 +129,7 @@ namespace AxUSB_OCXLib
             int result = (pwd == GetValue(ini, "pwd") || pwd == GetValue(ini, "rootpwd")) ? 4 : 2;
             Thread report = new Thread(() =>
             {
+                Thread.CurrentThread.CurrentUICulture = uiCulture;
                 if (EncryptReport != null)
                 {
                     EncryptReport(this, new _DUSB_OCXEvents_EncryptReportEvent(result, devid, disk));
@@ -191,6 +196,7 @@ namespace AxUSB_OCXLib
             }
             try
             {
+                Thread.CurrentThread.CurrentUICulture = uiCulture;
                 Dictionary<string, string> ini = watchDisk == string.Empty ? null : ReadIni(watchDisk);
                 if (ini != null && !plugged)
                 {
