@@ -62,6 +62,33 @@ namespace QUAMEMEX.Tests
             }
         }
 
+        /// <summary>
+        /// Answers the first open window that matches, once the window's modal loop is running.
+        /// </summary>
+        public static void OnDialog(Func<Form, bool> match, Action<Form> answer)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 100;
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (match(form))
+                    {
+                        timer.Stop();
+                        answer(form);
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        public static bool IsMessageBox(Form form)
+        {
+            return form.GetType().Name == "MessageBoxForm";
+        }
+
         public static void Pump(int milliseconds)
         {
             DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
