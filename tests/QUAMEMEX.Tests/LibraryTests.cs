@@ -41,17 +41,23 @@ namespace QUAMEMEX.Tests
             return Path.Combine(destination, time.ToString("yyyyMMdd"), folder, "D01_7@" + time.ToString("yyyyMMddHHmmss") + extension);
         }
 
-        [Fact]
-        public void FindFileCollectsMediaAndLogsWithPreviews()
+        private static void MakeDevice(out string media, out string log)
         {
             string device = NewFolder();
-            string media = device + "/DCIM/100MEDIA";
-            string log = device + "/DCIM/LOG";
+            media = device + "/DCIM/100MEDIA";
+            log = device + "/DCIM/LOG";
             Directory.CreateDirectory(media);
             Directory.CreateDirectory(log);
             WritePhoto(media + "/P0001.JPG", new DateTime(2026, 3, 1, 8, 0, 0));
-            WriteData(media + "/V0001.MOV", 250000, new DateTime(2026, 3, 1, 9, 0, 0));
             WriteData(log + "/L0001.LOG", 1000, new DateTime(2026, 3, 2, 10, 0, 0));
+        }
+
+        [Fact]
+        public void FindFileCollectsMediaAndLogsWithPreviews()
+        {
+            string media, log;
+            MakeDevice(out media, out log);
+            WriteData(media + "/V0001.MOV", 250000, new DateTime(2026, 3, 1, 9, 0, 0));
 
             string destination = NewFolder();
 
@@ -101,14 +107,8 @@ namespace QUAMEMEX.Tests
         [Fact]
         public void FindFileRemovesCollectedMediaWithCompleteAutoDelete()
         {
-            string device = NewFolder();
-            string media = device + "/DCIM/100MEDIA";
-            string log = device + "/DCIM/LOG";
-            Directory.CreateDirectory(media);
-            Directory.CreateDirectory(log);
-            WritePhoto(media + "/P0001.JPG", new DateTime(2026, 3, 1, 8, 0, 0));
-            WriteData(log + "/L0001.LOG", 1000, new DateTime(2026, 3, 2, 10, 0, 0));
-
+            string media, log;
+            MakeDevice(out media, out log);
             FileOpreate op = new FileOpreate();
             op.Destination = NewFolder();
             op.Devid = "D01";
@@ -159,6 +159,50 @@ namespace QUAMEMEX.Tests
 
             Assert.Equal(new[] { "D01_7@20260301080000.LOG" }, op.Logfilenamelist.Keys);
             Assert.Equal(new[] { "D01_7@20260301080000.JPG" }, op.Filenamelist.Keys);
+        }
+
+        [Fact]
+        public void InfoDatFillsMissingFieldsWithDefaults()
+        {
+            string folder = NewFolder();
+            File.WriteAllText(folder + "/Info.dat", "720P30;12/00001;张三");
+            ParaInfo para = new ParaInfo();
+            para.LoadInfoDat(folder, folder + "/Info.dat");
+            Assert.Equal("720P30", para.Resolution);
+            Assert.Equal("12", para.DevNO);
+            Assert.Equal("张三", para.User);
+            Assert.Equal("00001", para.UserNO);
+            Assert.Equal("未设置单位", para.Unit);
+
+            ParaInfo fresh = new ParaInfo();
+            fresh.LoadInfoDat(folder + "/new", folder + "/new/Info.dat");
+            Assert.True(File.Exists(folder + "/new/Info.dat"));
+            Assert.Equal("1080P", fresh.Resolution);
+            Assert.Equal("8888", fresh.DevNO);
+
+            File.WriteAllText(folder + "/Car.dat", "粤A12345;Truck");
+            CarcamInfo car = new CarcamInfo();
+            car.LoadInfoDat(folder, folder + "/Car.dat");
+            Assert.Equal("粤A12345", car.CarNumber);
+            Assert.Equal("Truck", car.CarType);
+            Assert.Equal("QUAMEMEX888", car.CarMaster);
+        }
+
+        [Fact]
+        public void MessageOpreateAndEventWrapperPassTheirEventsOn()
+        {
+            MessageOpreate messages = new MessageOpreate();
+            TestMessageEventArgs received = null;
+            messages.TestMessageEvent += (sender, e) => received = e;
+            TestMessageEventArgs sent = new TestMessageEventArgs();
+            messages.OnMessageEvent(sent);
+            Assert.Same(sent, received);
+
+            EventWrapper wrapper = new EventWrapper();
+            string broadcast = null;
+            wrapper.LocalBroadCastEvent += info => broadcast = info;
+            wrapper.BroadCasting("设备已插入");
+            Assert.Equal("设备已插入", broadcast);
         }
 
         [Fact]
