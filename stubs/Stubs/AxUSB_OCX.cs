@@ -1,6 +1,6 @@
 // 替身（stand-in）：记录仪的 USB 设备 ActiveX 控件 AxUSB_OCXLib.AxUSB_OCX。
 // 设备即环境变量 USB_OCX_DISK 指定的文件夹：其中有 USB_OCX.ini（key=value 行：devid、pwd、rootpwd）即为已插入，
-// 控件写入 devno、date、time。事件来自后台线程，与真实控件一样由窗体自行 BeginInvoke。
+// 控件写入 devno、date、time。事件来自后台线程（沿用窗体线程的界面语言），窗体自行 BeginInvoke。
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
