@@ -1,9 +1,9 @@
-// 替身（stand-in）：外部程序 ffmpeg.exe，本机没有该程序。
-// 按 ImageOpreate.CatchImg 传入的参数（-i 视频 ... -s 宽x高 输出）在输出路径写一张该尺寸的空白 JPEG。
+// 替身（stand-in）：外部程序 ffmpeg.exe。转交给本机（Debian）的 ffmpeg 完成视频截图。
+// 按 ImageOpreate.CatchImg 传入的参数（-i "视频" -y -f image2 -t 0.001 -s 120x90 "输出"）原样调用 ffmpeg，
+// 两个路径参数中的 '\' 改为 '/'（MONO_IOMAP 不作用于其他程序），等待其结束并返回其退出码。
 using System;
-using System.Drawing;
-using System.Drawing.Imaging;
-using System.IO;
+using System.Diagnostics;
+using System.Text;
 
 namespace ffmpeg
 {
@@ -11,28 +11,24 @@ namespace ffmpeg
     {
         static int Main(string[] args)
         {
-            if (args.Length == 0)
+            int input = Array.IndexOf(args, "-i") + 1;
+            StringBuilder arguments = new StringBuilder();
+            for (int i = 0; i < args.Length; i++)
             {
-                return 1;
+                string arg = args[i];
+                if ((input > 0 && i == input) || i == args.Length - 1)
+                {
+                    arg = arg.Replace('\\', '/');
+                }
+                arguments.Append(" \"" + arg + "\"");
             }
-            int width = 120;
-            int height = 90;
-            int index = Array.IndexOf(args, "-s");
-            if (index >= 0 && index + 1 < args.Length)
+            ProcessStartInfo start = new ProcessStartInfo("ffmpeg", arguments.ToString());
+            start.UseShellExecute = false;
+            using (Process process = Process.Start(start))
             {
-                string[] size = args[index + 1].Split('x');
-                width = int.Parse(size[0]);
-                height = int.Parse(size[1]);
+                process.WaitForExit();
+                return process.ExitCode;
             }
-            string output = args[args.Length - 1].Replace('\\', Path.DirectorySeparatorChar);
-            using (Bitmap bitmap = new Bitmap(width, height))
-            using (Graphics g = Graphics.FromImage(bitmap))
-            using (FileStream stream = new FileStream(output, FileMode.Create))
-            {
-                g.Clear(Color.White);
-                bitmap.Save(stream, ImageFormat.Jpeg);
-            }
-            return 0;
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -35,6 +36,17 @@ namespace QUAMEMEX.Tests
             File.SetLastWriteTime(file, time);
         }
 
+        private static void WriteVideo(string file, DateTime time)
+        {
+            ProcessStartInfo start = new ProcessStartInfo("ffmpeg", "-loglevel error -f lavfi -i color=c=red:s=320x240:d=1 \"" + file + "\"");
+            start.UseShellExecute = false;
+            using (Process process = Process.Start(start))
+            {
+                process.WaitForExit();
+            }
+            File.SetLastWriteTime(file, time);
+        }
+
         private static string Collected(string destination, string file, string folder, string extension)
         {
             DateTime time = new FileInfo(file).CreationTime;
@@ -57,7 +69,7 @@ namespace QUAMEMEX.Tests
         {
             string media, log;
             MakeDevice(out media, out log);
-            WriteData(media + "/V0001.MOV", 250000, new DateTime(2026, 3, 1, 9, 0, 0));
+            WriteVideo(media + "/V0001.MOV", new DateTime(2026, 3, 1, 9, 0, 0));
 
             string destination = NewFolder();
 
@@ -75,7 +87,7 @@ namespace QUAMEMEX.Tests
             FileOpreate op = new FileOpreate();
             op.Destination = destination;
             Assert.True(File.Exists(Collected(op.Destination, media + "/P0001.JPG", "JPG", ".JPG")));
-            Assert.Equal(250000, new FileInfo(Collected(op.Destination, media + "/V0001.MOV", "MOV", ".MOV")).Length);
+            Assert.Equal(new FileInfo(media + "/V0001.MOV").Length, new FileInfo(Collected(op.Destination, media + "/V0001.MOV", "MOV", ".MOV")).Length);
             Assert.Equal(1000, new FileInfo(Collected(op.Destination, log + "/L0001.LOG", "LOG", ".LOG")).Length);
             Assert.Equal(3, states.FindAll(s => s == "CopyFileStart").Count);
             Assert.Equal(3, states.FindAll(s => s == "CopyFileEnd").Count);
@@ -84,7 +96,12 @@ namespace QUAMEMEX.Tests
             {
                 Assert.Equal(new Size(120, 90), preview.Size);
             }
-            Assert.True(File.Exists(Collected(op.Destination, media + "/V0001.MOV", "IMG", ".jpg")));
+            using (Bitmap preview = new Bitmap(Collected(op.Destination, media + "/V0001.MOV", "IMG", ".jpg")))
+            {
+                Assert.Equal(new Size(120, 90), preview.Size);
+                Color middle = preview.GetPixel(60, 45);
+                Assert.True(middle.R > 200 && middle.G < 60 && middle.B < 60, middle.ToString());
+            }
             Assert.False(File.Exists(Collected(op.Destination, log + "/L0001.LOG", "IMG", ".jpg")));
             Assert.True(File.Exists(media + "/P0001.JPG"));
             Assert.True(File.Exists(media + "/V0001.MOV"));
