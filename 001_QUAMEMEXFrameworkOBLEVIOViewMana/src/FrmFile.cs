@@ -116,6 +116,9 @@ namespace QUAMEMEX.Framework.OBLEVIO.View.Manager
 
         private void dataGridViewX1_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            // A click on a column header has row index -1.
+            if (e.RowIndex < 0)
+                return;
             try
             {
                 // 第2列（Delete）为删除按钮

@@ -167,6 +167,9 @@ namespace QUAMEMEX.Framework.OBLEVIO.View.Manager
 
         private void dataGridViewX1_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            // A click on a column header has row index -1.
+            if (e.RowIndex < 0)
+                return;
             try
             {
                 // The file path is built from the Name column (cell 1) under logpath.

@@ -32,7 +32,7 @@ namespace QUAMEMEX.Framework.OBLEVIO.View.Manager
         private string curDisk = string.Empty;
         /// <summary>
         /// Password last entered for verification. It is replaced after a successful password
-        /// change and passed to SetDeviceInfo and EncryptRoot.
+        /// change and passed to SetDeviceInfo, ResetUserPwd and EncryptRoot.
         /// </summary>
         private string oldPwd = string.Empty;
         private string newPwd = string.Empty;
@@ -149,7 +149,7 @@ namespace QUAMEMEX.Framework.OBLEVIO.View.Manager
             {
                 newPwd = frm.NewPwd;
                 int result = 0;
-                result = axUSB_OCX1.ResetUserPwd(curDisk, int.Parse(curDevid), "15935728",newPwd);
+                result = axUSB_OCX1.ResetUserPwd(curDisk, int.Parse(curDevid), oldPwd, newPwd);
                 // Only 1 counts as success. oldPwd then follows the new password, so later
                 // SetDeviceInfo and EncryptRoot calls use it.
                 if (result == 1)
@@ -213,16 +213,13 @@ namespace QUAMEMEX.Framework.OBLEVIO.View.Manager
             string str = txtDvNO.Text.Trim();
 
             Int32 NO = 0;
-            if (str == string.Empty)
+            if (str == string.Empty || !int.TryParse(str, out NO))
             {
                 txtResult.Text = "输入设备编号错误!";
                 return;
             }
             else
             {
-                // KeyPress lets only digits and backspace through and MaxLength is 4, so typed
-                // input parses to 0..9999.
-                NO = int.Parse(str);
                 //修改设备的编号
                int result= axUSB_OCX1.SetDeviceInfo(curDisk, NO, oldPwd);
 
@@ -395,10 +392,12 @@ namespace QUAMEMEX.Framework.OBLEVIO.View.Manager
         /// <param name="e"></param>
         private void txtDvNO_TextChanged(object sender, EventArgs e)
         {
-            if (txtDvNO.Text != string.Empty)
+            int no;
+            if (txtDvNO.Text != string.Empty && int.TryParse(txtDvNO.Text, out no))
             {
-                // Strips leading zeros, e.g. "0012" becomes "12".
-                txtDvNO.Text = int.Parse(txtDvNO.Text).ToString();
+                // Strips leading zeros, e.g. "0012" becomes "12". Text that is not a number
+                // (from Info.dat or pasted) stays as it is.
+                txtDvNO.Text = no.ToString();
             }
         }
 
@@ -617,8 +616,10 @@ namespace QUAMEMEX.Framework.OBLEVIO.View.Manager
                 }
                
             }
-            catch(Exception)
+            catch(Exception ex)
             {
+                // A failure to read or write Info.dat replaces the "verifying" text.
+                this.BeginInvoke(new DoSomething(() => { txtResult.Text = ex.Message; }));
             }
 
         }

@@ -141,12 +141,12 @@ namespace AxUSB_OCXLib
         }
 
         /// <summary>
-        /// 以超级密码重设用户密码
+        /// 以验证通过的密码（用户密码或超级密码）重设用户密码
         /// </summary>
-        public int ResetUserPwd(string disk, int devid, string rootpwd, string newpwd)
+        public int ResetUserPwd(string disk, int devid, string oldpwd, string newpwd)
         {
             Dictionary<string, string> ini = ReadIni(disk);
-            if (ini == null || rootpwd != GetValue(ini, "rootpwd"))
+            if (ini == null || (oldpwd != GetValue(ini, "pwd") && oldpwd != GetValue(ini, "rootpwd")))
             {
                 return 0;
             }

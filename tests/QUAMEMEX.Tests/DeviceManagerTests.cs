@@ -114,6 +114,30 @@ namespace QUAMEMEX.Tests
         }
 
         [Fact]
+        public void InfoDatThatCannotBeWrittenShowsTheError()
+        {
+            string disk = TestDevice.Make(Info);
+            FrmMain frm = Start();
+            try
+            {
+                TestDevice.PlugIn(disk);
+                TestDevice.WaitFor(() => Result(frm) == "设备已插入!");
+                using (new FileStream(disk + "/DCIM/100MEDIA/Info.dat", FileMode.Open, FileAccess.Read, FileShare.Read))
+                {
+                    Type(frm, "txtPwd", TestDevice.Pwd);
+                    Click(frm, "btnConfigPwd");
+                    TestDevice.WaitFor(() => Result(frm) != "正在验证密码,请等待...");
+                }
+                Assert.Contains("Sharing violation", Result(frm));
+                Assert.False(TestDevice.Find<ButtonX>(frm, "btnUser").Enabled);
+            }
+            finally
+            {
+                frm.Close();
+            }
+        }
+
+        [Fact]
         public void SettingsGoToInfoDatAndEmptyBoxesLeaveItAlone()
         {
             string disk = TestDevice.Make(Info);
@@ -161,6 +185,11 @@ namespace QUAMEMEX.Tests
                     Assert.Equal(empty[2], Result(frm));
                 }
                 Assert.Equal(saved, TestDevice.InfoDat(disk));
+
+                // Pasted text that is not a number stays in the box and is refused.
+                Type(frm, "txtDvNO", "88A8");
+                Click(frm, "btnDvNO");
+                Assert.Equal("输入设备编号错误!", Result(frm));
             }
             finally
             {
@@ -175,6 +204,8 @@ namespace QUAMEMEX.Tests
             FrmMain frm = StartVerified(disk);
             try
             {
+                // The password that passed verification is sent, whatever the super password is.
+                File.WriteAllText(disk + "/USB_OCX.ini", TestDevice.Ini(disk).Replace("rootpwd=" + TestDevice.RootPwd, "rootpwd=11111111"));
                 TestDevice.OnDialog(f => f is FrmPwd, f =>
                 {
                     Assert.Equal("修改密码", f.Text);
@@ -191,7 +222,8 @@ namespace QUAMEMEX.Tests
                 Click(frm, "btnDvNO");
                 Assert.Equal("设置设备编号成功!", Result(frm));
 
-                File.WriteAllText(disk + "/USB_OCX.ini", TestDevice.Ini(disk).Replace("rootpwd=" + TestDevice.RootPwd, "rootpwd=11111111"));
+                // A password changed elsewhere is refused.
+                File.WriteAllText(disk + "/USB_OCX.ini", TestDevice.Ini(disk).Replace("\npwd=87654321", "\npwd=33333333"));
                 TestDevice.OnDialog(f => f is FrmPwd, f =>
                 {
                     TestDevice.Find<TextBoxX>(f, "txtNewPwd").Text = "22222222";
@@ -200,7 +232,7 @@ namespace QUAMEMEX.Tests
                 });
                 Click(frm, "btnUpdatePwd");
                 Assert.Equal("修改密码失败!", Result(frm));
-                Assert.Contains("pwd=87654321", TestDevice.Ini(disk));
+                Assert.Contains("pwd=33333333", TestDevice.Ini(disk));
             }
             finally
             {

@@ -43,6 +43,8 @@ namespace QUAMEMEX.Tests
         {
             string video, photo;
             string root = Collected(out video, out photo);
+            string plain = "P" + Guid.NewGuid().ToString("N") + ".JPG";
+            File.WriteAllText(root + "/20260301/JPG/" + plain, "no device id");
             FtpOpreate ftp = NewFtp();
             List<CopyFileEventArgs> done = new List<CopyFileEventArgs>();
             List<string> states = new List<string>();
@@ -50,9 +52,10 @@ namespace QUAMEMEX.Tests
 
             ftp.UploadFiles(root);
 
-            Assert.Equal(2, done.Count);
+            Assert.Equal(3, done.Count);
             Assert.Contains("100%", states);
-            Assert.Equal("D01", done[0].DVUploadRecordInfoList[0].DVID);
+            Assert.Equal("D01", done.Find(e => e.OriginFile.EndsWith(video)).DVUploadRecordInfoList[0].DVID);
+            Assert.Equal("", done.Find(e => e.OriginFile.EndsWith(plain)).DVUploadRecordInfoList[0].DVID);
             Assert.Contains(video, ftp.FileList);
             Assert.Contains(photo, ftp.FileList);
             Assert.DoesNotContain(Path.GetFileName(Directory.GetFiles(root)[0]), ftp.FileList);
@@ -76,6 +79,15 @@ namespace QUAMEMEX.Tests
             Assert.Contains(video, ftp.FileList);
             Assert.False(File.Exists(root + "/20260301/MOV/" + video));
             Assert.False(File.Exists(root + "/20260301/JPG/" + photo));
+
+            // A failed upload keeps the local file and lets go of it.
+            ftp.FtpdstinationDir = "/missing/";
+            root = Collected(out video, out photo);
+            ftp.UploadFiles(root);
+            Assert.True(File.Exists(root + "/20260301/MOV/" + video));
+            using (File.Open(root + "/20260301/MOV/" + video, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+            {
+            }
         }
 
         private static string Uploaded(FtpOpreate ftp, out string video)
@@ -96,6 +108,10 @@ namespace QUAMEMEX.Tests
             string local = Uploaded(ftp, out video);
             List<DownLoadVideoProcessEventArgs> events = new List<DownLoadVideoProcessEventArgs>();
             ftp.DownLoadVideoProcessEvent += (sender, e) => events.Add(e);
+
+            // A failed download leaves no local file that a later call would take as done.
+            ftp.Download("D01_7@missing.MOV");
+            Assert.False(File.Exists(local + "D01_7@missing.MOV"));
 
             ftp.Download(video);
 
@@ -127,8 +143,15 @@ namespace QUAMEMEX.Tests
             Assert.Equal(250000, new FileInfo(local + video).Length);
             DownLoadVideoProcessEventArgs last = events[events.Count - 1];
             Assert.True(last.IsFinished);
-            Assert.Equal(2, last.Maxsize);
+            Assert.Equal(3, last.Maxsize);
             Assert.Equal(100, last.Persent);
+
+            // A failure is written to the exception log.
+            string logFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log", DateTime.Now.ToString("yyyyMMdd") + ".log");
+            Func<int> logged = () => File.Exists(logFile) ? Array.FindAll(File.ReadAllLines(logFile), l => l.Contains("FtpOpreate--DownloadProcess")).Length : 0;
+            int before = logged();
+            ftp.DownloadProcess("D01_7@missing.MOV");
+            Assert.Equal(before + 1, logged());
         }
     }
 }

@@ -126,16 +126,41 @@ namespace QUAMEMEX.Tests
         {
             string media, log;
             MakeDevice(out media, out log);
+            // Taken in the same second as P0001.JPG.
+            WritePhoto(media + "/P0002.JPG", new DateTime(2026, 3, 1, 8, 0, 0));
             FileOpreate op = new FileOpreate();
             op.Destination = NewFolder();
             op.Devid = "D01";
             op.UserNO = "7";
             op.CompleteAutoDelete = true;
             op.GetFormatList(Common.FILEFORMAT);
+            string photos = Path.GetDirectoryName(Collected(op.Destination, media + "/P0002.JPG", "JPG", ".JPG"));
             op.FindFile(media, log);
 
             Assert.False(File.Exists(media + "/P0001.JPG"));
+            Assert.False(File.Exists(media + "/P0002.JPG"));
+            Assert.Equal(2, Directory.GetFiles(photos).Length);
             Assert.True(File.Exists(log + "/L0001.LOG"));
+        }
+
+        [Fact]
+        public void FindFileLogsACopyThatFails()
+        {
+            string media, log;
+            MakeDevice(out media, out log);
+            FileOpreate op = new FileOpreate();
+            // A file stands where the dated folders would go.
+            op.Destination = NewFolder() + "/file";
+            File.WriteAllText(op.Destination, "not a folder");
+            op.GetFormatList(Common.FILEFORMAT);
+            string logFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log", DateTime.Now.ToString("yyyyMMdd") + ".log");
+            Func<int> logged = () => File.Exists(logFile) ? Array.FindAll(File.ReadAllLines(logFile), l => l.Contains("FileOpreate--CopyFile")).Length : 0;
+            int before = logged();
+
+            op.FindFile(media, log);
+
+            Assert.Equal(before + 2, logged());
+            Assert.True(File.Exists(media + "/P0001.JPG"));
         }
 
         [Fact]
@@ -157,6 +182,12 @@ namespace QUAMEMEX.Tests
             Assert.Equal("D02", last.DVCollectRecordInfoList[0].DVID);
             Assert.Equal("copy.MOV", last.DVCollectRecordInfoList[0].FileName);
             Assert.Equal(target, last.DVCollectRecordInfoList[0].TargetPath);
+
+            string empty = NewFolder() + "/V0003.MOV";
+            WriteData(empty, 0, DateTime.Now);
+            op.ReadWriteFile(empty, op.Destination + "/empty.MOV", "empty.MOV");
+            Assert.Equal("OK", last.State);
+            Assert.Equal("empty.MOV", last.DVCollectRecordInfoList[0].FileName);
         }
 
         [Fact]

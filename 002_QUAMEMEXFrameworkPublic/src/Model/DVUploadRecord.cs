@@ -23,7 +23,7 @@ namespace QUAMEMEX.Framework.Public.Model
         }
 
         private string uploadPCName = string.Empty;
-        [DisplayName("采集机器名称")]
+        [DisplayName("上传机器名称")]
         public string UploadPCName
         {
             get { return uploadPCName; }

@@ -32,7 +32,7 @@ namespace QUAMEMEX.Framework.Public.Model
         /// <summary>
         /// 性别
         /// </summary>
-        [DisplayName("姓名")]
+        [DisplayName("性别")]
         public string Sex
         {
             get { return sex; }

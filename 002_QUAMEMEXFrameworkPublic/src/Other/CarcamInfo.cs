@@ -90,7 +90,7 @@ namespace QUAMEMEX.Framework.Public.Other
         {
             if (info != string.Empty)
             {
-                if(info.IndexOf(';')>0)
+                if(info.IndexOf(';')>=0)
                 {
                 string[] infoArray = info.Split(';');
                 if (infoArray.Length == 2)

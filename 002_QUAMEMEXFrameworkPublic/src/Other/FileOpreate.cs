@@ -129,6 +129,8 @@ namespace QUAMEMEX.Framework.Public.Other
            string newfilename = string.Empty;
            string finalfilename = string.Empty;
            string todays = string.Empty;
+           // Targets written in this run, so that no file of the run replaces another.
+           List<string> finalfilenames = new List<string>();
            if (Directory.Exists(path))
            {
                // Sizes of both folders are totalled first, so progress covers the whole run.
@@ -145,14 +147,20 @@ namespace QUAMEMEX.Framework.Public.Other
                        dtime = strCurrentFile.CreationTime.ToString("yyyyMMddHHmmss");
                        oldlog = strCurrentFile.FullName;
                        // The target is named devid_userNO@<creation time as 14 digits>.EXT. For
-                       // example, devid D01, user 7 and extension .MP4 give D01_7@<time>.MP4. Two
-                       // files with the same extension created in the same second map to one
-                       // target, and the later copy replaces the earlier.
+                       // example, devid D01, user 7 and extension .MP4 give D01_7@<time>.MP4. Of two
+                       // files with the same extension created in the same second, the later gets
+                       // (1), (2)... after the time.
                        newfilename = devid + "_" + userNO + "@" + dtime + strCurrentFile.Extension;
                        // The extension without its dot names the subfolder. A file with no
                        // extension throws here and ends the scan.
                        finalfilename = destination + "\\" + strCurrentFile.CreationTime.ToString("yyyyMMdd") + "\\" + strCurrentFile.Extension.Substring(1, strCurrentFile.Extension.Length - 1) + "\\" + newfilename;
                        todays = destination + "\\" + strCurrentFile.CreationTime.ToString("yyyyMMdd") + "\\" + strCurrentFile.Extension.Substring(1, strCurrentFile.Extension.Length - 1) + "\\";
+                       for (int k = 1; finalfilenames.Contains(finalfilename); k++)
+                       {
+                           newfilename = devid + "_" + userNO + "@" + dtime + "(" + k + ")" + strCurrentFile.Extension;
+                           finalfilename = todays + newfilename;
+                       }
+                       finalfilenames.Add(finalfilename);
                        CopyFile(oldlog, finalfilename, newfilename, todays);
                    }
                }
@@ -169,6 +177,12 @@ namespace QUAMEMEX.Framework.Public.Other
                        newfilename = devid + "_" + userNO + "@" + dtime + strCurrentFile.Extension;
                        finalfilename = destination + "\\" + strCurrentFile.CreationTime.ToString("yyyyMMdd") + "\\" + strCurrentFile.Extension.Substring(1, strCurrentFile.Extension.Length - 1) + "\\" + newfilename;
                        todays = destination + "\\" + strCurrentFile.CreationTime.ToString("yyyyMMdd") + "\\" + strCurrentFile.Extension.Substring(1, strCurrentFile.Extension.Length - 1) + "\\";
+                       for (int k = 1; finalfilenames.Contains(finalfilename); k++)
+                       {
+                           newfilename = devid + "_" + userNO + "@" + dtime + "(" + k + ")" + strCurrentFile.Extension;
+                           finalfilename = todays + newfilename;
+                       }
+                       finalfilenames.Add(finalfilename);
                        CopyFile(oldlog, finalfilename, newfilename, todays);
                    }
                }
@@ -194,12 +208,15 @@ namespace QUAMEMEX.Framework.Public.Other
         public void ReadWriteFile(String file, String outfile,string filename)
         {
             //定义变量
+            FileStream rdfs = null;
+            FileStream wtfs = null;
             try
             {
                 // Copies a single file, reports that file's own percentage, and then raises a
-                // final event carrying a collect record. Any exception is logged and swallowed.
+                // final event carrying a collect record. Any exception closes both streams and is
+                // logged and swallowed.
                 CopyFileEventArgs args = new CopyFileEventArgs();
-                FileStream rdfs = new FileStream(file, FileMode.Open, FileAccess.Read,FileShare.Read);
+                rdfs = new FileStream(file, FileMode.Open, FileAccess.Read,FileShare.Read);
                 // Creates only Destination, not the folder part of outfile.
                 if (!Directory.Exists(destination))
                 {
@@ -209,7 +226,7 @@ namespace QUAMEMEX.Framework.Public.Other
                 {
                     File.Delete(outfile);
                 }
-                FileStream wtfs = new FileStream(outfile, FileMode.CreateNew, FileAccess.ReadWrite);
+                wtfs = new FileStream(outfile, FileMode.CreateNew, FileAccess.ReadWrite);
                 args.OriginFile = file;
                 args.DstinationFile = outfile;
                 args.SDateTime = DateTime.Now.ToString();
@@ -232,7 +249,8 @@ namespace QUAMEMEX.Framework.Public.Other
                     rdfs.Read(bytes, curReadLen, l);
                     wtfs.Write(bytes, curReadLen, l);
                     tempLen += l;
-                    double doublei = tempLen / rdfsLength;
+                    // An empty file counts as fully copied.
+                    double doublei = rdfsLength > 0 ? tempLen / rdfsLength : 1;
                     // Rounded to a whole percent, so 0.456 gives 46. Nothing is raised below 1%,
                     // and an event fires for every chunk even if the value is unchanged.
                     doublei = Math.Round(doublei, 2) * 100;
@@ -271,6 +289,8 @@ namespace QUAMEMEX.Framework.Public.Other
             }
             catch (Exception ex)
             {
+                if (rdfs != null) rdfs.Close();
+                if (wtfs != null) wtfs.Close();
                 //log
                 WriteExLog.WriteExceptionLog(ex.Message, "QUAMEMEX.Framework.Public--FileOpreate--ReadWriteFile");
             }
@@ -299,12 +319,14 @@ namespace QUAMEMEX.Framework.Public.Other
 
         public void CopyFile(String file, String outfile, string filename, String outpath)
         { 
-            // Any failure in opening, copying or making the preview is swallowed without an event.
-            // A handler may then see CopyFileStart with no CopyFileEnd.
+            // Any failure in opening, copying or making the preview closes both streams and is
+            // logged, without an event. A handler may then see CopyFileStart with no CopyFileEnd.
+            FileStream rdfs = null;
+            FileStream wtfs = null;
             try
             {
                 CopyFileEventArgs args = new CopyFileEventArgs();
-                FileStream rdfs = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.Read);
+                rdfs = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.Read);
                 if (!Directory.Exists(outpath))
                 {
                     Directory.CreateDirectory(outpath);
@@ -313,7 +335,7 @@ namespace QUAMEMEX.Framework.Public.Other
                 {
                     File.Delete(outfile);
                 }
-                FileStream wtfs = new FileStream(outfile, FileMode.CreateNew, FileAccess.ReadWrite);
+                wtfs = new FileStream(outfile, FileMode.CreateNew, FileAccess.ReadWrite);
                 args.Dvid = devid;
                 args.OriginFile = file;
                 // Holds only the new file name, not the full target path as ReadWriteFile does.
@@ -335,14 +357,14 @@ namespace QUAMEMEX.Framework.Public.Other
                         l = bufsLeng;
                     else l = (int)reminder;
                     // curSize spans every file of the run, so the percentage is of allSize. For
-                    // example, 50 MB of 200 MB gives 25%. With allSize 0 the ratio is not finite
-                    // and Convert.ToInt32 throws.
+                    // example, 50 MB of 200 MB gives 25%. With allSize 0 (only empty files) the
+                    // run counts as fully copied.
                     curSize += l;
                     byte[] bytes = new byte[l];
                     rdfs.Read(bytes, curReadLen, l);
                     wtfs.Write(bytes, curReadLen, l);
                     tempLen += l;
-                    double doublei = (double)curSize / allSize;
+                    double doublei = allSize > 0 ? (double)curSize / allSize : 1;
                     doublei = Math.Round(doublei, 2) * 100;
                     int sss = Convert.ToInt32(doublei);
                     if (sss > 0)
@@ -377,8 +399,11 @@ namespace QUAMEMEX.Framework.Public.Other
                             File.Delete(file);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                if (rdfs != null) rdfs.Close();
+                if (wtfs != null) wtfs.Close();
+                WriteExLog.WriteExceptionLog(ex.Message, "QUAMEMEX.Framework.Public--FileOpreate--CopyFile");
             }
         }
 

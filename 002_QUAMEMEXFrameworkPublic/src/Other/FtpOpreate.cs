@@ -347,9 +347,8 @@ namespace QUAMEMEX.Framework.Public.Other
                 DVUploadRecord dVUploadRecord = new DVUploadRecord();
                 dVUploadRecord.ID = System.Guid.NewGuid();
                 // The device id is taken from the file name before the first '_'. A name without
-                // '_' makes Substring throw, which lands in the catch below after the data has
-                // already been sent.
-                dVUploadRecord.DVID = filename.Substring(0, filename.IndexOf('_'));
+                // '_' has no device id.
+                dVUploadRecord.DVID = filename.IndexOf('_') < 0 ? string.Empty : filename.Substring(0, filename.IndexOf('_'));
                 dVUploadRecord.UploadTime = System.DateTime.Now;
                 dVUploadRecord.FileName = filename;
                 dVUploadRecord.SourcePath = copyFileEventArgs.OriginFile;
@@ -380,8 +379,10 @@ namespace QUAMEMEX.Framework.Public.Other
             }
             catch (Exception err)
             {
-                // Errors are only logged, never rethrown. The listing refresh in UploadFiles still
-                // runs afterwards.
+                // The file and the request are released; errors are only logged, never rethrown.
+                // The listing refresh in UploadFiles still runs afterwards.
+                fs.Close();
+                reqFTP.Abort();
                 WriteExLog.WriteExceptionLog(err.Message, "QUAMEMEX.Framework.Public--FtpOpreate--Upload");
             }
         }
@@ -435,6 +436,8 @@ namespace QUAMEMEX.Framework.Public.Other
         /// </summary>
         public void Download(string fileName)
         {
+            FileStream fs = null;
+            FtpWebResponse response = null;
             try
             {
 
@@ -462,9 +465,9 @@ namespace QUAMEMEX.Framework.Public.Other
                     }
                 }
 
-                // The local file is created before the size request, so a failure there leaves an
-                // empty or partial file behind.
-                FileStream fs = new FileStream(ftpdowndstinationDir + fileName, FileMode.Create);
+                // The local file is created before the size request; on a failure the catch below
+                // removes the empty or partial file.
+                fs = new FileStream(ftpdowndstinationDir + fileName, FileMode.Create);
                 //获取要下载的文件的大小
                 FtpWebRequest sizerequest = (FtpWebRequest)WebRequest.Create(new Uri("ftp://" + ftpServerIP + "/" + ftpdstinationDir + fileName));
                 sizerequest.Method = WebRequestMethods.Ftp.GetFileSize;
@@ -474,7 +477,9 @@ namespace QUAMEMEX.Framework.Public.Other
 
                 // The size from the server is the max for percentages; a size of 0 would make the
                 // percentage division in OnDownLoadVideoProcessEvent throw.
-                long maxsize = sizerequest.GetResponse().ContentLength;
+                WebResponse sizeresponse = sizerequest.GetResponse();
+                long maxsize = sizeresponse.ContentLength;
+                sizeresponse.Close();
 
                 //FTP上文件的地址
                 FtpWebRequest request = (FtpWebRequest)WebRequest.Create(new Uri("ftp://" + ftpServerIP + "/" + ftpdstinationDir + fileName));
@@ -482,7 +487,7 @@ namespace QUAMEMEX.Framework.Public.Other
                 // 指定数据传输类型
                 request.KeepAlive = false;
                 request.Method = WebRequestMethods.Ftp.DownloadFile;
-                FtpWebResponse response = (FtpWebResponse)request.GetResponse();
+                response = (FtpWebResponse)request.GetResponse();
                 Stream responseStream = response.GetResponseStream();
                 byte[] buffer;
                 buffer = new byte[102400];
@@ -509,6 +514,12 @@ namespace QUAMEMEX.Framework.Public.Other
             }
             catch (Exception er)
             {
+                if (response != null) response.Close();
+                if (fs != null)
+                {
+                    fs.Close();
+                    File.Delete(ftpdowndstinationDir + fileName);
+                }
                 WriteExLog.WriteExceptionLog(er.Message, "QUAMEMEX.Framework.Public--FtpOpreate--Download");
             }
         }
@@ -562,12 +573,13 @@ namespace QUAMEMEX.Framework.Public.Other
         }
 
         /// <summary>
-        /// Block-counting download: progress is counted in 100 KB blocks, not bytes. Returns false
-        /// on any error instead of logging it.
+        /// Block-counting download: progress is counted in 100 KB blocks, not bytes. On any error
+        /// it closes what it opened, logs the error and returns false.
         /// </summary>
         private bool DownloadFileByFtpWebRequest(string fileName, string ftpServerIP, string path, string userName, string password, string fileNameSaveAs)
         {
-
+            FtpWebResponse response = null;
+            FileStream outputStream = null;
             try
             {
                 int totalDownloadedTimes = 0;
@@ -581,7 +593,9 @@ namespace QUAMEMEX.Framework.Public.Other
                 password);
 
                 request.Method = WebRequestMethods.Ftp.GetFileSize;
-                long contentLen = request.GetResponse().ContentLength;
+                WebResponse sizeResponse = request.GetResponse();
+                long contentLen = sizeResponse.ContentLength;
+                sizeResponse.Close();
 
 
                 FtpWebRequest req = (FtpWebRequest)WebRequest.Create(ftpUri);
@@ -589,16 +603,18 @@ namespace QUAMEMEX.Framework.Public.Other
 
                 req.KeepAlive = false;
                 req.Method = WebRequestMethods.Ftp.DownloadFile;
-                FtpWebResponse response = (FtpWebResponse)req.GetResponse();
+                response = (FtpWebResponse)req.GetResponse();
                 Stream stream = response.GetResponseStream();
 
-                FileStream outputStream = new FileStream(fileNameSaveAs, FileMode.Create);
+                outputStream = new FileStream(fileNameSaveAs, FileMode.Create);
 
                 int fileReadingBufferSize = 1024 * 100;
                 int fullFileBufferingTimes =
                 (int)(contentLen / fileReadingBufferSize);
                 int leftBufferingSize = (int)(contentLen %
                 fileReadingBufferSize);
+                // Progress is measured against every block, the partial last one included.
+                int totalBufferingTimes = leftBufferingSize != 0 ? fullFileBufferingTimes + 1 : fullFileBufferingTimes;
 
                 // Announces the total block count, with count -1. If there is a partial last
                 // block, a second announcement with the count raised by one follows.
@@ -616,10 +632,9 @@ namespace QUAMEMEX.Framework.Public.Other
                     byte[] buffer = new byte[fileReadingBufferSize];
                     int readLength = ReadBlock(stream, buffer);
                     outputStream.Write(buffer, 0, readLength);
-                    // Holds the zero-based index of the last whole block. After the partial block
-                    // is added, the total equals the number of blocks read.
-                    totalDownloadedTimes = i;
-                    OnDownLoadVideoProcessEvent(i, -1, fileNameSaveAs, fullFileBufferingTimes, false);
+                    // Holds the number of blocks read so far.
+                    totalDownloadedTimes = i + 1;
+                    OnDownLoadVideoProcessEvent(totalDownloadedTimes, -1, fileNameSaveAs, totalBufferingTimes, false);
                 }
 
                 if (leftBufferingSize != 0)
@@ -629,18 +644,22 @@ namespace QUAMEMEX.Framework.Public.Other
                     outputStream.Write(buffer, 0, readLength);
                     totalDownloadedTimes = totalDownloadedTimes + 1;
 
-                    OnDownLoadVideoProcessEvent(totalDownloadedTimes, -1, fileNameSaveAs, fullFileBufferingTimes, false);
+                    OnDownLoadVideoProcessEvent(totalDownloadedTimes, -1, fileNameSaveAs, totalBufferingTimes, false);
                 }
 
                 //完成所有对象的释放
                 stream.Close();
                 outputStream.Close();
-                OnDownLoadVideoProcessEvent(totalDownloadedTimes, -1, fileNameSaveAs, fullFileBufferingTimes, true);
+                response.Close();
+                OnDownLoadVideoProcessEvent(totalDownloadedTimes, -1, fileNameSaveAs, totalBufferingTimes, true);
                 return true;
 
             }
-            catch (Exception)
+            catch (Exception er)
             {
+                if (outputStream != null) outputStream.Close();
+                if (response != null) response.Close();
+                WriteExLog.WriteExceptionLog(er.Message, "QUAMEMEX.Framework.Public--FtpOpreate--DownloadProcess");
                 return false;
             }
         }
@@ -680,8 +699,7 @@ namespace QUAMEMEX.Framework.Public.Other
                 downLoadVideoProcessEventArgs.Count = count;
                 downLoadVideoProcessEventArgs.Downloadfilename = downloadfilename;
                 int Persent = 0;
-                // Progress is measured against the whole-block count. With a partial block, the
-                // final report can exceed 100; for example, 3 of 2 blocks gives 150.
+                // Progress is measured against the block count.
                 if (count > 0 && maxsize > 0)
                 {
                     Persent = (int)((count * 100) / maxsize);
@@ -706,7 +724,9 @@ namespace QUAMEMEX.Framework.Public.Other
                 else
                 {
 
-                    if (downLoadVideoProcessEventArgs.IsFinished == true)
+                    // The final event and the announcement of the block total (count -1) are
+                    // passed on at 0%.
+                    if (downLoadVideoProcessEventArgs.IsFinished == true || count == -1)
                     {
                         DownLoadVideoProcessEvent(null, downLoadVideoProcessEventArgs);
                     }

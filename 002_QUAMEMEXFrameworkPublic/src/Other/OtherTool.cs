@@ -47,13 +47,15 @@ namespace QUAMEMEX.Framework.Public.Other
             start.Arguments = ' ' + "-i" + ' ' + "\"" + vFileName + "\"" + ' ' + "-y -f image2 -t 0.001 -s" + ' ' + rFilesize + ' ' + "\"" + rFilemx + "\"";
             try
             {
-                Process.Start(start);
+                using (Process process = Process.Start(start))
+                {
+                    process.WaitForExit();
+                }
             }
             catch
             {
                 return "";
             }
-            System.Threading.Thread.Sleep(3000);
             if (File.Exists(rFilemx))
             {
                 return rFilemi;
