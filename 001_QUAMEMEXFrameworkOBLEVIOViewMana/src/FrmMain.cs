@@ -151,7 +151,7 @@ namespace QUAMEMEX.Framework.OBLEVIO.View.Manager
                 int result = 0;
                 result = axUSB_OCX1.ResetUserPwd(curDisk, int.Parse(curDevid), oldPwd, newPwd);
                 // Only 1 counts as success. oldPwd then follows the new password, so later
-                // SetDeviceInfo and EncryptRoot calls use it.
+                // SetDeviceInfo, ResetUserPwd and EncryptRoot calls use it.
                 if (result == 1)
                 {
                     txtResult.Text = "修改密码成功!";
