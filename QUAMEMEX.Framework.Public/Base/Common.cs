@@ -101,7 +101,7 @@ namespace QUAMEMEX.Framework.Public.Base
         /// <summary>
         /// 文件格式过滤
         /// </summary>
-        public const string FILEFORMAT = "*.MOV|*.WAV|*.AVI|*.WMV|*.PM4|*.JPG|*.LOG";
+        public const string FILEFORMAT = "*.MOV|*.WAV|*.AVI|*.WMV|*.MP4|*.JPG|*.LOG";
 
         /// <summary>
         /// 媒体文件存储目录

@@ -70,6 +70,7 @@ namespace QUAMEMEX.Tests
             string media, log;
             MakeDevice(out media, out log);
             WriteVideo(media + "/V0001.MOV", new DateTime(2026, 3, 1, 9, 0, 0));
+            WriteData(media + "/V0002.MP4", 2000, new DateTime(2026, 3, 1, 9, 30, 0));
 
             string destination = NewFolder();
 
@@ -88,9 +89,10 @@ namespace QUAMEMEX.Tests
             op.Destination = destination;
             Assert.True(File.Exists(Collected(op.Destination, media + "/P0001.JPG", "JPG", ".JPG")));
             Assert.Equal(new FileInfo(media + "/V0001.MOV").Length, new FileInfo(Collected(op.Destination, media + "/V0001.MOV", "MOV", ".MOV")).Length);
+            Assert.Equal(2000, new FileInfo(Collected(op.Destination, media + "/V0002.MP4", "MP4", ".MP4")).Length);
             Assert.Equal(1000, new FileInfo(Collected(op.Destination, log + "/L0001.LOG", "LOG", ".LOG")).Length);
-            Assert.Equal(3, states.FindAll(s => s == "CopyFileStart").Count);
-            Assert.Equal(3, states.FindAll(s => s == "CopyFileEnd").Count);
+            Assert.Equal(4, states.FindAll(s => s == "CopyFileStart").Count);
+            Assert.Equal(4, states.FindAll(s => s == "CopyFileEnd").Count);
             Assert.Contains("100%", states);
             using (Image preview = Image.FromFile(Collected(op.Destination, media + "/P0001.JPG", "IMG", ".jpg")))
             {
