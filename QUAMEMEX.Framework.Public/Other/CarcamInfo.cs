@@ -57,7 +57,7 @@ namespace QUAMEMEX.Framework.Public.Other
                 {
                     FileStream fw = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.Read);
                     byte[] rBuffer = new byte[fw.Length];
-                    fw.Read(rBuffer, 0, int.Parse(fw.Length.ToString()));
+                    fw.Read(rBuffer, 0, rBuffer.Length);
                     string calInfo = Encoding.Default.GetString(rBuffer);
                     fw.Close();
                     SplitInfo(calInfo);
@@ -72,8 +72,7 @@ namespace QUAMEMEX.Framework.Public.Other
         //保存系统信息
         public void SaveInfoDat(string path)
         {
-            string calInfo = string.Empty;
-            calInfo = CarNumber + ";" + CarType + ";" + CarMaster + ";";
+            string calInfo = CarNumber + ";" + CarType + ";" + CarMaster + ";";
             if (!File.Exists(path))
             {
                 File.Create(path).Close();

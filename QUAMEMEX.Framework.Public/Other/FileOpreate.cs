@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Collections.Generic;
+using QUAMEMEX.Framework.Public.Base;
 using QUAMEMEX.Framework.Public.Delegate;
 using QUAMEMEX.Framework.Public.Model;
 
@@ -9,7 +10,7 @@ namespace QUAMEMEX.Framework.Public.Other
 {
     /// <summary>
     /// Copies pattern-matched files from the device into Destination\yyyyMMdd\EXT\ and raises
-    /// FileEvent for start, progress and end. GetFormatList must run first, because foramt is null
+    /// FileEvent for start, progress and end. GetFormatList must run first, because format is null
     /// until then.
     /// </summary>
     public class FileOpreate
@@ -17,14 +18,14 @@ namespace QUAMEMEX.Framework.Public.Other
         /// <summary>
         /// Each read and write moves 102400 bytes (100 KB).
         /// </summary>
-        private const int bufsLeng = 102400;
+        private const int bufsLeng = Common.CollectFile_Buffer_Leng;
         private const Int64 fileLeng = 1024*1024*1024;
         public event CopyFileEventHandler FileEvent;
         string destination = string.Empty;
         string guiddevid = string.Empty;
         string devid = string.Empty;
         string devFilePath = string.Empty;
-        private string[] foramt;
+        private string[] format;
         private bool completeAutoDelete;
         /// <summary>
         /// Keyed by file name, so Add throws when the same name appears in two subfolders.
@@ -117,7 +118,7 @@ namespace QUAMEMEX.Framework.Public.Other
         /// </summary>
         public FileOpreate()
         {
-            logFileNameList = new List<string>(); ;
+            logFileNameList = new List<string>();
             nameList = new List<string>();
         }
       
@@ -125,10 +126,10 @@ namespace QUAMEMEX.Framework.Public.Other
        public void FindFile(string path, string logpath)
        {
            string dtime = string.Empty;
-           string oldlog = string.Empty;
+           string sourceFile = string.Empty;
            string newfilename = string.Empty;
            string finalfilename = string.Empty;
-           string todays = string.Empty;
+           string targetDir = string.Empty;
            // Targets written in this run, so that no file of the run replaces another.
            List<string> finalfilenames = new List<string>();
            if (Directory.Exists(path))
@@ -139,51 +140,51 @@ namespace QUAMEMEX.Framework.Public.Other
                allSize = GetAllFileSize(path);
                allSize += GetAllFileSize(logpath);
    
-               for (int i = 0; i < foramt.Length; i++)
+               for (int i = 0; i < format.Length; i++)
                {
-                   FileInfo[] Subdirs = new DirectoryInfo(path).GetFiles(foramt[i]);
-                   foreach (FileInfo strCurrentFile in Subdirs)
+                   FileInfo[] files = new DirectoryInfo(path).GetFiles(format[i]);
+                   foreach (FileInfo currentFile in files)
                    {
-                       dtime = strCurrentFile.CreationTime.ToString("yyyyMMddHHmmss");
-                       oldlog = strCurrentFile.FullName;
+                       dtime = currentFile.CreationTime.ToString("yyyyMMddHHmmss");
+                       sourceFile = currentFile.FullName;
                        // The target is named devid_userNO@<creation time as 14 digits>.EXT. For
                        // example, devid D01, user 7 and extension .MP4 give D01_7@<time>.MP4. Of two
                        // files with the same extension created in the same second, the later gets
                        // (1), (2)... after the time.
-                       newfilename = devid + "_" + userNO + "@" + dtime + strCurrentFile.Extension;
+                       newfilename = devid + "_" + userNO + "@" + dtime + currentFile.Extension;
                        // The extension without its dot names the subfolder. A file with no
                        // extension throws here and ends the scan.
-                       finalfilename = destination + "\\" + strCurrentFile.CreationTime.ToString("yyyyMMdd") + "\\" + strCurrentFile.Extension.Substring(1, strCurrentFile.Extension.Length - 1) + "\\" + newfilename;
-                       todays = destination + "\\" + strCurrentFile.CreationTime.ToString("yyyyMMdd") + "\\" + strCurrentFile.Extension.Substring(1, strCurrentFile.Extension.Length - 1) + "\\";
+                       finalfilename = destination + "\\" + currentFile.CreationTime.ToString("yyyyMMdd") + "\\" + currentFile.Extension.Substring(1, currentFile.Extension.Length - 1) + "\\" + newfilename;
+                       targetDir = destination + "\\" + currentFile.CreationTime.ToString("yyyyMMdd") + "\\" + currentFile.Extension.Substring(1, currentFile.Extension.Length - 1) + "\\";
                        for (int k = 1; finalfilenames.Contains(finalfilename); k++)
                        {
-                           newfilename = devid + "_" + userNO + "@" + dtime + "(" + k + ")" + strCurrentFile.Extension;
-                           finalfilename = todays + newfilename;
+                           newfilename = devid + "_" + userNO + "@" + dtime + "(" + k + ")" + currentFile.Extension;
+                           finalfilename = targetDir + newfilename;
                        }
                        finalfilenames.Add(finalfilename);
-                       CopyFile(oldlog, finalfilename, newfilename, todays);
+                       CopyFile(sourceFile, finalfilename, newfilename, targetDir);
                    }
                }
 
                // Same steps for the log folder. curSize carries on from the first loop, so the
                // percentage keeps rising.
-               for (int i = 0; i < foramt.Length; i++)
+               for (int i = 0; i < format.Length; i++)
                {
-                   FileInfo[] Subdirs = new DirectoryInfo(logpath).GetFiles(foramt[i]);
-                   foreach (FileInfo strCurrentFile in Subdirs)
+                   FileInfo[] files = new DirectoryInfo(logpath).GetFiles(format[i]);
+                   foreach (FileInfo currentFile in files)
                    {
-                       dtime = strCurrentFile.CreationTime.ToString("yyyyMMddHHmmss");
-                       oldlog = strCurrentFile.FullName;
-                       newfilename = devid + "_" + userNO + "@" + dtime + strCurrentFile.Extension;
-                       finalfilename = destination + "\\" + strCurrentFile.CreationTime.ToString("yyyyMMdd") + "\\" + strCurrentFile.Extension.Substring(1, strCurrentFile.Extension.Length - 1) + "\\" + newfilename;
-                       todays = destination + "\\" + strCurrentFile.CreationTime.ToString("yyyyMMdd") + "\\" + strCurrentFile.Extension.Substring(1, strCurrentFile.Extension.Length - 1) + "\\";
+                       dtime = currentFile.CreationTime.ToString("yyyyMMddHHmmss");
+                       sourceFile = currentFile.FullName;
+                       newfilename = devid + "_" + userNO + "@" + dtime + currentFile.Extension;
+                       finalfilename = destination + "\\" + currentFile.CreationTime.ToString("yyyyMMdd") + "\\" + currentFile.Extension.Substring(1, currentFile.Extension.Length - 1) + "\\" + newfilename;
+                       targetDir = destination + "\\" + currentFile.CreationTime.ToString("yyyyMMdd") + "\\" + currentFile.Extension.Substring(1, currentFile.Extension.Length - 1) + "\\";
                        for (int k = 1; finalfilenames.Contains(finalfilename); k++)
                        {
-                           newfilename = devid + "_" + userNO + "@" + dtime + "(" + k + ")" + strCurrentFile.Extension;
-                           finalfilename = todays + newfilename;
+                           newfilename = devid + "_" + userNO + "@" + dtime + "(" + k + ")" + currentFile.Extension;
+                           finalfilename = targetDir + newfilename;
                        }
                        finalfilenames.Add(finalfilename);
-                       CopyFile(oldlog, finalfilename, newfilename, todays);
+                       CopyFile(sourceFile, finalfilename, newfilename, targetDir);
                    }
                }
            }
@@ -233,7 +234,7 @@ namespace QUAMEMEX.Framework.Public.Other
 
                 int curReadLen = 0;
                 double tempLen = 0;
-                double rdfsLength = Convert.ToDouble(rdfs.Length);
+                double rdfsLength = rdfs.Length;
                 Int64 reminder;
                 Int64 n = Math.DivRem(rdfs.Length, bufsLeng, out reminder);
                 int l;//记录实际一次Read的大小                
@@ -250,14 +251,14 @@ namespace QUAMEMEX.Framework.Public.Other
                     wtfs.Write(bytes, curReadLen, l);
                     tempLen += l;
                     // An empty file counts as fully copied.
-                    double doublei = rdfsLength > 0 ? tempLen / rdfsLength : 1;
+                    double ratio = rdfsLength > 0 ? tempLen / rdfsLength : 1;
                     // Rounded to a whole percent, so 0.456 gives 46. Nothing is raised below 1%,
                     // and an event fires for every chunk even if the value is unchanged.
-                    doublei = Math.Round(doublei, 2) * 100;
-                    int sss = Convert.ToInt32(doublei);
-                    if (sss > 0)
+                    ratio = Math.Round(ratio, 2) * 100;
+                    int percent = Convert.ToInt32(ratio);
+                    if (percent > 0)
                     {
-                        args.State = sss.ToString() + "%";
+                        args.State = percent.ToString() + "%";
                         args.EDateTime = DateTime.Now.ToString();
                         OnFileEvent(args);
                     }
@@ -314,7 +315,7 @@ namespace QUAMEMEX.Framework.Public.Other
         /// </summary>
         public void GetFormatList(string list)
         {
-            foramt = list.Split('|');
+            format = list.Split('|');
         }
 
         public void CopyFile(String file, String outfile, string filename, String outpath)
@@ -347,7 +348,7 @@ namespace QUAMEMEX.Framework.Public.Other
 
                 int curReadLen = 0;
                 double tempLen = 0;
-                double rdfsLength = Convert.ToDouble(rdfs.Length);
+                double rdfsLength = rdfs.Length;
                 Int64 reminder;
                 Int64 n = Math.DivRem(rdfs.Length, bufsLeng, out reminder);
                 int l;//记录实际一次Read的大小                
@@ -364,12 +365,12 @@ namespace QUAMEMEX.Framework.Public.Other
                     rdfs.Read(bytes, curReadLen, l);
                     wtfs.Write(bytes, curReadLen, l);
                     tempLen += l;
-                    double doublei = allSize > 0 ? (double)curSize / allSize : 1;
-                    doublei = Math.Round(doublei, 2) * 100;
-                    int sss = Convert.ToInt32(doublei);
-                    if (sss > 0)
+                    double ratio = allSize > 0 ? (double)curSize / allSize : 1;
+                    ratio = Math.Round(ratio, 2) * 100;
+                    int percent = Convert.ToInt32(ratio);
+                    if (percent > 0)
                     {
-                        args.State = sss.ToString() + "%";
+                        args.State = percent.ToString() + "%";
                         args.EDateTime = DateTime.Now.ToString();
                         OnFileEvent(args);
                     }
@@ -414,32 +415,32 @@ namespace QUAMEMEX.Framework.Public.Other
         {
             // Counts matching files in the folder and its immediate subfolders. It resets curSize,
             // so calling it mid-run restarts progress.
-            Int64 ttsize = 0;
+            Int64 totalSize = 0;
             if (Directory.Exists(file))
             {
                 curSize = 0;
-                for (int i = 0; i < foramt.Length; i++)
+                for (int i = 0; i < format.Length; i++)
                 {
-                    FileInfo[] Subdirs = new DirectoryInfo(file).GetFiles(foramt[i]);
-                    foreach (FileInfo strCurrentFile in Subdirs)
+                    FileInfo[] files = new DirectoryInfo(file).GetFiles(format[i]);
+                    foreach (FileInfo currentFile in files)
                     {
-                        ttsize += strCurrentFile.Length;
+                        totalSize += currentFile.Length;
                     }
                 }
-                foreach (DirectoryInfo strCurrentDir in new DirectoryInfo(file).GetDirectories())
+                foreach (DirectoryInfo subDir in new DirectoryInfo(file).GetDirectories())
                 {
-                    GetAllFileSize(strCurrentDir.FullName);
-                    for (int i = 0; i < foramt.Length; i++)
+                    GetAllFileSize(subDir.FullName);
+                    for (int i = 0; i < format.Length; i++)
                     {
-                        FileInfo[] Subdirs = new DirectoryInfo(strCurrentDir.FullName).GetFiles(foramt[i]);
-                        foreach (FileInfo strCurrentFile in Subdirs)
+                        FileInfo[] files = new DirectoryInfo(subDir.FullName).GetFiles(format[i]);
+                        foreach (FileInfo currentFile in files)
                         {
-                            ttsize += strCurrentFile.Length;
+                            totalSize += currentFile.Length;
                         }
                     }
                 }
             }
-            return ttsize;  
+            return totalSize;  
         }
 
         /// <summary>
@@ -450,19 +451,19 @@ namespace QUAMEMEX.Framework.Public.Other
         {
             if (Directory.Exists(path))
             {
-                FileInfo[] Subdirs = new DirectoryInfo(path).GetFiles();
-                foreach (FileInfo strCurrentFile in Subdirs)
+                FileInfo[] files = new DirectoryInfo(path).GetFiles();
+                foreach (FileInfo currentFile in files)
                 {
-                    if (strCurrentFile.Name.IndexOf(".dat") < 0)
-                        nameList.Add(strCurrentFile.Name);
+                    if (currentFile.Name.IndexOf(".dat") < 0)
+                        nameList.Add(currentFile.Name);
                 }
             }
             if (Directory.Exists(logpath))
             {
-                FileInfo[] Subdirs = new DirectoryInfo(logpath).GetFiles();
-                foreach (FileInfo strCurrentFile in Subdirs)
+                FileInfo[] files = new DirectoryInfo(logpath).GetFiles();
+                foreach (FileInfo currentFile in files)
                 {
-                    logFileNameList.Add(strCurrentFile.Name);
+                    logFileNameList.Add(currentFile.Name);
                 }
             }
         }

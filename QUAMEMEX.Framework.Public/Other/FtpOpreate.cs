@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.IO;
+using QUAMEMEX.Framework.Public.Base;
 using QUAMEMEX.Framework.Public.Model;
 using QUAMEMEX.Framework.Public.Delegate;
-using QUAMEMEX.Framework.Public.Other;
 using System.Windows;
 using System.Windows.Forms;
 
@@ -286,32 +286,32 @@ namespace QUAMEMEX.Framework.Public.Other
 
                 CopyFileEventArgs copyFileEventArgs = new CopyFileEventArgs();
                 copyFileEventArgs.OriginFile = filepath;
-                copyFileEventArgs.DstinationFile = "ftp://" + ftpServerIP + "/" + ftpdstinationDir + file.Name;
+                copyFileEventArgs.DstinationFile = dstinationFile;
                 copyFileEventArgs.SDateTime = DateTime.Now.ToString();
 
                 //判断是否传完
                 int offset = 0;
                 double FinishSize = 0;
-                double allSize = Convert.ToDouble(fs.Length);
+                double allSize = fs.Length;
 
-                long ByteLength = 0;
+                long lastBlockSize = 0;
                 // Splits the file into 100 KB blocks. The return value is the number of whole
                 // blocks, and the out parameter gets the remaining bytes; for example, 250000
                 // bytes gives 2 blocks of 102400 plus a final 45200.
-                long ByteRemainder = Math.DivRem(fs.Length, 102400, out ByteLength);
+                long blockCount = Math.DivRem(fs.Length, Common.UploadFile_Buffer_Leng, out lastBlockSize);
                 long s = 0;
                 int i = 0;
                 // Runs one more time than the number of whole blocks so the remainder is sent
                 // last; when the remainder is 0 that final pass writes nothing.
-                for (; s <= ByteRemainder; s++)
+                for (; s <= blockCount; s++)
                 {
-                    if (s < ByteRemainder)
+                    if (s < blockCount)
                     {
-                        i = 102400;
+                        i = Common.UploadFile_Buffer_Leng;
                     }
                     else
                     {
-                        i = Convert.ToInt32(ByteLength);
+                        i = Convert.ToInt32(lastBlockSize);
                     }
 
                     byte[] buffer = new byte[i];
@@ -443,9 +443,9 @@ namespace QUAMEMEX.Framework.Public.Other
 
                 // Play mode never downloads. It reports the local path if the file exists and an
                 // empty name if it does not, with isHave true in both cases.
-                if (this.playtype == QUAMEMEX.Framework.Public.Delegate.PlayType.Play)
+                if (playtype == PlayType.Play)
                 {
-                    if (System.IO.File.Exists(ftpdowndstinationDir + fileName))
+                    if (File.Exists(ftpdowndstinationDir + fileName))
                     {
                         OnDownLoadVideoProcessEvent(ftpdowndstinationDir + fileName, 1, 1, false, true, PlayType.Play);
                     }
@@ -458,7 +458,7 @@ namespace QUAMEMEX.Framework.Public.Other
                 else
                 {
                     // Download mode skips the transfer when a local copy already exists.
-                    if (System.IO.File.Exists(ftpdowndstinationDir + fileName))
+                    if (File.Exists(ftpdowndstinationDir + fileName))
                     {
                         OnDownLoadVideoProcessEvent(ftpdowndstinationDir + fileName, 1, 1, false, true, PlayType.DownLoad);
                         return;
@@ -489,20 +489,17 @@ namespace QUAMEMEX.Framework.Public.Other
                 request.Method = WebRequestMethods.Ftp.DownloadFile;
                 response = (FtpWebResponse)request.GetResponse();
                 Stream responseStream = response.GetResponseStream();
-                byte[] buffer;
-                buffer = new byte[102400];
-                int readCount = responseStream.Read(buffer, 0, 102400);
+                byte[] buffer = new byte[Common.DownloadFile_Buffer_Leng];
+                int readCount = responseStream.Read(buffer, 0, Common.DownloadFile_Buffer_Leng);
 
                 //判断是否下载完
-                long j = 0;
-
-                j = readCount;
+                long j = readCount;
                 OnDownLoadVideoProcessEvent(ftpdowndstinationDir + fileName, j, maxsize, false, false, PlayType.DownLoad);
                 // A read of 0 ends the loop; the last progress event then repeats the final total.
                 while (readCount > 0)
                 {
                     fs.Write(buffer, 0, readCount);
-                    readCount = responseStream.Read(buffer, 0, 102400);//继续读缓存，判断是否下载完核心
+                    readCount = responseStream.Read(buffer, 0, Common.DownloadFile_Buffer_Leng);//继续读缓存，判断是否下载完核心
                     j = j + readCount;
                     OnDownLoadVideoProcessEvent(ftpdowndstinationDir + fileName, j, maxsize, false, false, PlayType.DownLoad);
                 }
@@ -547,13 +544,9 @@ namespace QUAMEMEX.Framework.Public.Other
                 downLoadVideoProcessEventArgs.Persent = Persent;
                 downLoadVideoProcessEventArgs.SelectRow = selectRow;
                 downLoadVideoProcessEventArgs.Playtype = playtype;
-                // nowpersent is a local reset to 0 on every call, so any non-zero percentage is
-                // always reported and duplicates are not suppressed.
-                int nowpersent = 0;
-
-                if (Persent != nowpersent)
+                // Any non-zero percentage is reported, duplicates included.
+                if (Persent != 0)
                 {
-                    nowpersent = Persent;
                     DownLoadVideoProcessEvent(null, downLoadVideoProcessEventArgs);
                 }
                 else
@@ -608,7 +601,7 @@ namespace QUAMEMEX.Framework.Public.Other
 
                 outputStream = new FileStream(fileNameSaveAs, FileMode.Create);
 
-                int fileReadingBufferSize = 1024 * 100;
+                int fileReadingBufferSize = Common.DownloadFile_Buffer_Leng;
                 int fullFileBufferingTimes =
                 (int)(contentLen / fileReadingBufferSize);
                 int leftBufferingSize = (int)(contentLen %
@@ -710,14 +703,11 @@ namespace QUAMEMEX.Framework.Public.Other
                 downLoadVideoProcessEventArgs.IsFinished = isFinished;
 
 
-                int nowpersent = 0;
-
-                if (Persent != nowpersent)
+                if (Persent != 0)
                 {
                     // Passes on only multiples of 10 percent, to limit the number of UI updates.
                     if (Persent % 10 == 0)
                     {
-                        nowpersent = Persent;
                         DownLoadVideoProcessEvent(null, downLoadVideoProcessEventArgs);
                     }
                 }

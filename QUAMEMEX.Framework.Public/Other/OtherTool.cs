@@ -39,12 +39,11 @@ namespace QUAMEMEX.Framework.Public.Other
         {
             string localExe = AppDomain.CurrentDomain.BaseDirectory + "ffmpeg.exe";
             if (!File.Exists(localExe) || !File.Exists(vFileName)) return "";
-            string rFilemi = Path.ChangeExtension(vFileName, ".jpg");
-            string rFilemx = rFileName;
-            string rFilesize = "120x90";
+            string imageName = Path.ChangeExtension(vFileName, ".jpg");
+            string imageSize = "120x90";
             ProcessStartInfo start = new ProcessStartInfo(localExe);
             start.WindowStyle = ProcessWindowStyle.Hidden;
-            start.Arguments = ' ' + "-i" + ' ' + "\"" + vFileName + "\"" + ' ' + "-y -f image2 -t 0.001 -s" + ' ' + rFilesize + ' ' + "\"" + rFilemx + "\"";
+            start.Arguments = ' ' + "-i" + ' ' + "\"" + vFileName + "\"" + ' ' + "-y -f image2 -t 0.001 -s" + ' ' + imageSize + ' ' + "\"" + rFileName + "\"";
             try
             {
                 using (Process process = Process.Start(start))
@@ -56,9 +55,9 @@ namespace QUAMEMEX.Framework.Public.Other
             {
                 return "";
             }
-            if (File.Exists(rFilemx))
+            if (File.Exists(rFileName))
             {
-                return rFilemi;
+                return imageName;
             }
             else
             {
@@ -115,8 +114,8 @@ namespace QUAMEMEX.Framework.Public.Other
             Graphics g = Graphics.FromImage(bitmap);
 
 
-            g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.High;
-            g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
+            g.InterpolationMode = InterpolationMode.High;
+            g.SmoothingMode = SmoothingMode.HighQuality;
             g.Clear(Color.Transparent);
 
             g.DrawImage(originalImage, new Rectangle(0, 0, (int)tow, (int)toh),
@@ -196,9 +195,9 @@ namespace QUAMEMEX.Framework.Public.Other
         {
             xmlDoc = new XmlDataDocument();
             fileName = AppDomain.CurrentDomain.BaseDirectory + "\\DvInfos.xml";
-            if (!File.Exists(AppDomain.CurrentDomain.BaseDirectory + "\\DvInfos.xml"))
+            if (!File.Exists(fileName))
             {
-                File.Create(AppDomain.CurrentDomain.BaseDirectory + "\\DvInfos.xml").Close();
+                File.Create(fileName).Close();
                 SaveDvInfos();
             }
             xmlDoc.Load(fileName);
@@ -209,28 +208,20 @@ namespace QUAMEMEX.Framework.Public.Other
         //从Xml文档中读取数据
         public void LoadDvInfos()
         {
-            XmlNodeList List = xmlDoc.GetElementsByTagName("DvInfos");
-            for (int j = 0; j < List.Count; j++)
+            XmlNodeList rootList = xmlDoc.GetElementsByTagName("DvInfos");
+            for (int j = 0; j < rootList.Count; j++)
             {
-                XmlNodeList dvInfoList = List.Item(j).SelectNodes("DvInfo");
+                XmlNodeList dvInfoList = rootList.Item(j).SelectNodes("DvInfo");
                 for (int i = 0; i < dvInfoList.Count; i++)
                 {
                     DvInfoXml dv = new DvInfoXml();
-                    string DvInfos_ID = dvInfoList.Item(i).SelectSingleNode("ID").InnerText;
-                    string DvInfos_Pwd = dvInfoList.Item(i).SelectSingleNode("Pwd").InnerText;
-                    string DvInfos_Rootpwd = dvInfoList.Item(i).SelectSingleNode("Rootpwd").InnerText;
-                    string DvInfos_UserNO = dvInfoList.Item(i).SelectSingleNode("UserNO").InnerText;
-                    string DvInfos_User = dvInfoList.Item(i).SelectSingleNode("User").InnerText;
-                    string DvInfos_UnitNO = dvInfoList.Item(i).SelectSingleNode("UnitNO").InnerText;
-                    string DvInfos_Unit = dvInfoList.Item(i).SelectSingleNode("Unit").InnerText;
-
-                    dv.Id = DvInfos_ID;
-                    dv.Pwd = DvInfos_Pwd;
-                    dv.Rootpwd = DvInfos_Rootpwd;
-                    dv.UserNO = DvInfos_UserNO;
-                    dv.User = DvInfos_User;
-                    dv.UnitNO = DvInfos_UnitNO;
-                    dv.Unit = DvInfos_Unit;
+                    dv.Id = dvInfoList.Item(i).SelectSingleNode("ID").InnerText;
+                    dv.Pwd = dvInfoList.Item(i).SelectSingleNode("Pwd").InnerText;
+                    dv.Rootpwd = dvInfoList.Item(i).SelectSingleNode("Rootpwd").InnerText;
+                    dv.UserNO = dvInfoList.Item(i).SelectSingleNode("UserNO").InnerText;
+                    dv.User = dvInfoList.Item(i).SelectSingleNode("User").InnerText;
+                    dv.UnitNO = dvInfoList.Item(i).SelectSingleNode("UnitNO").InnerText;
+                    dv.Unit = dvInfoList.Item(i).SelectSingleNode("Unit").InnerText;
                     dvList.Add(dv);
                 }
             }
@@ -244,7 +235,7 @@ namespace QUAMEMEX.Framework.Public.Other
             XmlElement xmlelem = xmldoc.CreateElement("", "DvInfos", "");
             xmldoc.AppendChild(xmlelem);
             createElementDvInfos(xmldoc, xmlelem, this.dvList);
-            xmldoc.Save(AppDomain.CurrentDomain.BaseDirectory + "\\DvInfos.xml");
+            xmldoc.Save(fileName);
         }
         //生成Xml
         public void createElementDvInfos(XmlDocument xmldoc, XmlElement xmlElement, DvInfoXmlList dvInfoXmlList)
@@ -258,32 +249,25 @@ namespace QUAMEMEX.Framework.Public.Other
             {
                 XmlElement xelm = xmldoc.CreateElement("DvInfo");
                 XmlElement element = xmldoc.CreateElement("ID");
-                string DvInfos_IDVal = dvInfoXml.Id == null ? "" : dvInfoXml.Id.ToString();
-                element.InnerText = DvInfos_IDVal;
+                element.InnerText = dvInfoXml.Id == null ? "" : dvInfoXml.Id;
                 xelm.AppendChild(element);
                 XmlElement element0 = xmldoc.CreateElement("Pwd");
-                string DvInfos_PwdVal = dvInfoXml.Pwd == null ? "" : dvInfoXml.Pwd.ToString();
-                element0.InnerText = DvInfos_PwdVal;
+                element0.InnerText = dvInfoXml.Pwd == null ? "" : dvInfoXml.Pwd;
                 xelm.AppendChild(element0);
                 XmlElement element1 = xmldoc.CreateElement("Rootpwd");
-                string DvInfos_RootpwdVal = dvInfoXml.Rootpwd == null ? "" : dvInfoXml.Rootpwd.ToString();
-                element1.InnerText = DvInfos_RootpwdVal;
+                element1.InnerText = dvInfoXml.Rootpwd == null ? "" : dvInfoXml.Rootpwd;
                 xelm.AppendChild(element1);
                 XmlElement element2 = xmldoc.CreateElement("UserNO");
-                string DvInfos_UserNOVal = dvInfoXml.UserNO == null ? "" : dvInfoXml.UserNO.ToString();
-                element2.InnerText = DvInfos_UserNOVal;
+                element2.InnerText = dvInfoXml.UserNO == null ? "" : dvInfoXml.UserNO;
                 xelm.AppendChild(element2);
                 XmlElement element3 = xmldoc.CreateElement("User");
-                string DvInfos_UserVal = dvInfoXml.User == null ? "" : dvInfoXml.User.ToString();
-                element3.InnerText = DvInfos_UserVal;
+                element3.InnerText = dvInfoXml.User == null ? "" : dvInfoXml.User;
                 xelm.AppendChild(element3);
                 XmlElement element4 = xmldoc.CreateElement("UnitNO");
-                string DvInfos_UnitNOVal = dvInfoXml.UnitNO == null ? "" : dvInfoXml.UnitNO.ToString();
-                element4.InnerText = DvInfos_UnitNOVal;
+                element4.InnerText = dvInfoXml.UnitNO == null ? "" : dvInfoXml.UnitNO;
                 xelm.AppendChild(element4);
                 XmlElement element5 = xmldoc.CreateElement("Unit");
-                string DvInfos_UnitVal = dvInfoXml.Unit == null ? "" : dvInfoXml.Unit.ToString();
-                element5.InnerText = DvInfos_UnitVal;
+                element5.InnerText = dvInfoXml.Unit == null ? "" : dvInfoXml.Unit;
                 xelm.AppendChild(element5);
 
                 xn.AppendChild(xelm);

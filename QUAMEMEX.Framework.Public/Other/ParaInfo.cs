@@ -2,8 +2,6 @@ using System;
 using System.Text;
 using System.IO;
 using QUAMEMEX.Framework.Public.Model;
-using QUAMEMEX.Framework.Public.Other;
-using System.Windows;
 using System.Windows.Forms;
 
 namespace QUAMEMEX.Framework.Public.Other
@@ -101,8 +99,8 @@ namespace QUAMEMEX.Framework.Public.Other
                 {
                     FileStream FS = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.Read); //以只读方式打开文件      
                     byte[] ByteArray = new byte[FS.Length];
-                    // Reads the whole file in one call. int.Parse limits this to files under 2 GB.
-                    FS.Read(ByteArray, 0, int.Parse(FS.Length.ToString()));
+                    // Reads the whole file in one call.
+                    FS.Read(ByteArray, 0, ByteArray.Length);
                     // Encoding.Default is the system ANSI code page, so the file is only portable
                     // between machines that share that code page.
                     string info = Encoding.Default.GetString(ByteArray);

@@ -1,5 +1,3 @@
-using System.Net.Sockets;
-
 namespace QUAMEMEX.Framework.Public.Other
 {
     public static class WriteExLog
