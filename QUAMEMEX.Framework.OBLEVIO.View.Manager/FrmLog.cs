@@ -240,9 +240,8 @@ namespace QUAMEMEX.Framework.OBLEVIO.View.Manager
         {
             if (dataGridViewX1.Rows.Count > 0)
             {
-                DataGridViewRow you = new DataGridViewRow();
-                you = dataGridViewX1.Rows[row];
-                dataGridViewX1.Rows.Remove(you);
+                DataGridViewRow selected = dataGridViewX1.Rows[row];
+                dataGridViewX1.Rows.Remove(selected);
                 for (int i = 0; i < dataGridViewX1.Rows.Count; i++)
                 {
                     dataGridViewX1.Rows[i].Cells[0].Value = (i + 1).ToString();
@@ -268,11 +267,11 @@ namespace QUAMEMEX.Framework.OBLEVIO.View.Manager
             // NO equals the row count.
             dataGridViewX1.AllowUserToAddRows = false;
             dataGridViewX1.Rows.Add(row);
-            DataGridViewRow you = dataGridViewX1.Rows[dataGridViewX1.Rows.Count - 1];
-            you.Cells["NO"].Value = dataGridViewX1.Rows.Count.ToString();
-            you.Cells["Name"].Value = filename;
-            you.Cells["Read"].Value = "读取";
-            you.Cells["Delete"].Value = "删除";
+            DataGridViewRow added = dataGridViewX1.Rows[dataGridViewX1.Rows.Count - 1];
+            added.Cells["NO"].Value = dataGridViewX1.Rows.Count.ToString();
+            added.Cells["Name"].Value = filename;
+            added.Cells["Read"].Value = "读取";
+            added.Cells["Delete"].Value = "删除";
         }
 
         private void txtLog_DoubleClick(object sender, EventArgs e)

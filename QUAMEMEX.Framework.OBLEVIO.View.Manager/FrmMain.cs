@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
+using QUAMEMEX.Framework.Public.Base;
 using QUAMEMEX.Framework.Public.Other;
 using DevComponents.DotNetBar;
 
@@ -115,10 +116,8 @@ namespace QUAMEMEX.Framework.OBLEVIO.View.Manager
             }
 
             oldPwd = txtPwd.Text;
-            int result = 0;
-
             //设备的密码是根密码
-            result = axUSB_OCX1.EncryptRoot(curDisk, int.Parse(curDevid), oldPwd);
+            int result = axUSB_OCX1.EncryptRoot(curDisk, int.Parse(curDevid), oldPwd);
 
             // 0 is treated as "no device". Any other value means the request was accepted, and the
             // verification outcome arrives later through EncryptReport.
@@ -148,8 +147,7 @@ namespace QUAMEMEX.Framework.OBLEVIO.View.Manager
             if (frm.DialogResult1 == DialogResult.OK)
             {
                 newPwd = frm.NewPwd;
-                int result = 0;
-                result = axUSB_OCX1.ResetUserPwd(curDisk, int.Parse(curDevid), oldPwd, newPwd);
+                int result = axUSB_OCX1.ResetUserPwd(curDisk, int.Parse(curDevid), oldPwd, newPwd);
                 // Only 1 counts as success. oldPwd then follows the new password, so later
                 // SetDeviceInfo, ResetUserPwd and EncryptRoot calls use it.
                 if (result == 1)
@@ -538,7 +536,7 @@ namespace QUAMEMEX.Framework.OBLEVIO.View.Manager
                 {
                     // Blocks this handler for 10 seconds before Info.dat is read from the device
                     // drive. The UI work below is queued only after this pause.
-                    System.Threading.Thread.Sleep(10000);
+                    System.Threading.Thread.Sleep(Common.DV_ENCRYPT_SLEEPTIME);
 
                     curDevid = Convert.ToString(e.devid);
                     curDisk =  e.diskname;
@@ -558,10 +556,8 @@ namespace QUAMEMEX.Framework.OBLEVIO.View.Manager
                                           this.SetText(paraInfo);
                                           txtResult.Text = "密码验证成功!";
                                           //设备可以用的时候顺便初始化一次时钟程序
-                                          //取得系统的当前时间  
-                                          DateTime t = DateTime.Now;
                                           //格式化日期  
-                                          string tempDate = t.ToString("yyyyMMdd");
+                                          string tempDate = DateTime.Now.ToString("yyyyMMdd");
                                           //格式化时间  
                                           string tempTime = DateTime.Now.ToString("HHmmss");
 
