@@ -89,14 +89,14 @@ namespace Framework.View.Manager.CarRecorder
 
         void btnDvNO_Click(object sender, EventArgs e)
         {
-            string CarNumber = this.txtDvNO.Text.Trim();
-            if (CarNumber == string.Empty)
+            string carNumber = this.txtDvNO.Text.Trim();
+            if (carNumber == string.Empty)
             {
                 UpDateResultText(rm, "CarNumberError");
                 return;
             }
             //正确
-            carcamInfo.CarNumber = CarNumber;
+            carcamInfo.CarNumber = carNumber;
             carcamInfo.SaveInfoDat(curDisk + "\\DCIM\\100MEDIA\\Info.dat");
             UpDateResultText(rm, "CarNumberOK");
         }
@@ -117,14 +117,14 @@ namespace Framework.View.Manager.CarRecorder
 
         private void btnUserNO_Click(object sender, EventArgs e)
         {
-            string CarMaster = this.txtUserNO.Text.Trim();
-            if (CarMaster == string.Empty)
+            string carMaster = this.txtUserNO.Text.Trim();
+            if (carMaster == string.Empty)
             {
                 UpDateResultText(rm, "CarMasterError");
                 return;
             }
             //正确
-            carcamInfo.CarMaster = CarMaster;
+            carcamInfo.CarMaster = carMaster;
             carcamInfo.SaveInfoDat(curDisk + "\\DCIM\\100MEDIA\\Info.dat");
             UpDateResultText(rm, "CarMasterOK");
         }
@@ -142,7 +142,6 @@ namespace Framework.View.Manager.CarRecorder
         //如果程序检测到新设备插入，将会将设备标识规范化后传入该代理
         void axUSB_OCX1_UsbIn(object sender, AxUSB_OCXLib._DUSB_OCXEvents_UsbInEvent e)
         {
-            DoSomething updateListView = null;
             // A device id is handled once per plug-in: repeat UsbIn events for an id already in
             // the list do nothing until UsbOut removes it.
             if (!InusbInDvIDList(e.devid.ToString()))//如果这个id不在列表里，加进去
@@ -157,31 +156,25 @@ namespace Framework.View.Manager.CarRecorder
 
                 carcamInfo.SaveInfoDat(curDisk + "\\DCIM\\100MEDIA\\Info.dat");
 
-                if (updateListView == null)
+                DoSomething updateForm = delegate
                 {
-                    updateListView = delegate
+                    SetText(carcamInfo);
+                    UpDateResultText(rm, "Verify");
+                    //时间同步
+                    string strDate = DateTime.Now.ToString("yyyyMMdd");
+                    string strTime = DateTime.Now.ToString("HHmmss");
+                    // The date is sent as eight digits (year, month, day) and the time as six
+                    // digits on a 24-hour clock. Only a return of 1 replaces the "Verify"
+                    // text.
+                    int ret = axUSB_OCX1.SetDateTime(e.diskname, e.devid, strDate, strTime);
+                    if (ret == 1)
                     {
-                        SetText(carcamInfo);
-                        UpDateResultText(rm, "Verify");
-                        //时间同步
-                        string strUseDate;
-                        string strUserTime;
-                        int ret;
-                        strUseDate = DateTime.Now.ToString("yyyyMMdd");
-                        strUserTime = System.DateTime.Now.ToString("HHmmss");
-                        // The date is sent as eight digits (year, month, day) and the time as six
-                        // digits on a 24-hour clock. Only a return of 1 replaces the "Verify"
-                        // text.
-                        ret = axUSB_OCX1.SetDateTime(e.diskname, e.devid, strUseDate, strUserTime);
-                        if (ret == 1)
-                        {
-                            UpDateResultText(rm, "Synchronism");
-                        }
-                    };
-                }
+                        UpDateResultText(rm, "Synchronism");
+                    }
+                };
                 // BeginInvoke queues the delegate on the form's thread and returns at once, so
                 // carcamInfo is read when the delegate runs, not when the device arrived.
-                this.BeginInvoke(updateListView);
+                this.BeginInvoke(updateForm);
             }
         }
 
